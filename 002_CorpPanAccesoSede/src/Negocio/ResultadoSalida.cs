@@ -1,0 +1,119 @@
+using CorpPanAccesoSede.WCorpIGestionSede;
+
+namespace CorpPanAccesoSede.Negocio
+{
+    /// <summary>
+    /// Salidas del módulo.
+    /// </summary>
+    public class ResultadoSalida
+    {
+        /// <summary>
+        /// Variable que contiene el resultado de la salida.
+        /// </summary>
+        /// <!--@LOCDOC-BEGIN[var-resultado]-->
+        private short resultado;
+        /// <!--@LOCDOC-END[var-resultado]-->
+
+        /// <summary>
+        /// Obtiene el resultado del componente.
+        /// </summary>
+        public short Resultado
+        {
+            get { return resultado; }
+        }
+        /// <summary>
+        /// Asigna el resultado del componente
+        /// </summary>
+        internal short SetResultado
+        {
+            set { resultado = value; }
+        }
+
+        /// <summary>
+        /// Variable que contiene la descripción de la salida.
+        /// </summary>
+        /// <!--@LOCDOC-BEGIN[var-descripcionerror]-->
+        private string descripcionError;
+        /// <!--@LOCDOC-END[var-descripcionerror]-->
+
+        /// <summary>
+        /// Obtiene la descripción del error del componente.
+        /// </summary>
+        public string DescripcionError
+        {
+            get
+            {
+                return descripcionError;
+            }
+        }
+
+        /// <summary>
+        /// Asigna la descripción del error del componente
+        /// </summary>
+        internal string SetDescripcionError
+        {
+            set { descripcionError = value; }
+        }
+
+        /// <summary>
+        /// Variable que contiene los datos de usuario obtenido por la llamda a un Web Services.
+        /// </summary>
+        /// <!--@LOCDOC-BEGIN[var-datosusuario]-->
+        private DatosUsuario2 datosUsuario;
+        /// <!--@LOCDOC-END[var-datosusuario]-->
+
+        /// <summary>
+        /// Obtiene el datosUsuario
+        /// </summary>
+        public DatosUsuario2 DatosUsuario
+        {
+            get { return datosUsuario; }
+        }
+
+        /// <summary>
+        /// set datosUsuario 
+        /// </summary>
+        internal DatosUsuario2 SetDatosUsuario
+        {
+            set { datosUsuario = value; }
+        }
+
+        /// <summary>
+        /// Variable auxiliar que se devolverá en el caso necesario
+        /// </summary>
+        private string salidaAuxiliar1;
+
+        /// <summary>
+        /// Obtiene la salidaAuxiliar1
+        /// </summary>
+        public string SalidaAuxiliar1
+        {
+            get { return salidaAuxiliar1; }
+        }
+
+
+        /// <summary>
+        /// Variable auxiliar que se devolverá en el caso necesario
+        /// </summary>
+        private string salidaAuxiliar2;
+
+        /// <summary>
+        /// Obtiene la salidaAuxiliar2
+        /// </summary>
+        public string SalidaAuxiliar2
+        {
+            get { return salidaAuxiliar2; }
+        }
+
+        /// <summary>
+        /// Inicializa una nueva instancia de la clase <see cref="ResultadoSalida" />
+        /// </summary>
+        public ResultadoSalida()
+        {
+            descripcionError = string.Empty;
+            salidaAuxiliar1 = string.Empty;
+            salidaAuxiliar2 = string.Empty;
+
+        }
+    }
+}

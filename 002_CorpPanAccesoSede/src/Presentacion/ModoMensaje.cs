@@ -1,0 +1,11 @@
+namespace CorpPanAccesoSede.Presentacion
+{
+    internal enum ModoMensaje
+    {
+        Ninguno,
+        Warning,
+        Confirm,
+        Error,
+        Excepcion
+    }
+}
