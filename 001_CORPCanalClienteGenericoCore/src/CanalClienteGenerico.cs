@@ -185,6 +185,9 @@ namespace CORPCanalClienteGenerico.Core
             // obtenemos ServiceEndpoint por defecto
             ServiceEndpoint serviceEndpoint = base.CreateDescription();
 
+            // Mono llama a CreateDescription desde el constructor base, antes de conocer el fichero
+            if (configurationPath == null) return serviceEndpoint;
+
             // si hemos cambiado el nombre del endpoint, cambiémoslo también en el ServiceEndpoint devuelto
             if (endpointConfigurationName != null)
             {
@@ -244,7 +247,8 @@ namespace CORPCanalClienteGenerico.Core
                 }
 
                 // añadamos el behaviour si existe
-                if (serviceEndpoint.Behaviors.Count == 0 && !string.IsNullOrEmpty(currentEndpoint.BehaviorConfiguration))
+                // Mono añade ClientCredentials al crear la descripción; no cuenta como behaviour puesto en código
+                if (serviceEndpoint.Behaviors.Count == serviceEndpoint.Behaviors.FindAll<ClientCredentials>().Count && !string.IsNullOrEmpty(currentEndpoint.BehaviorConfiguration))
                 {
                     // Behaviours from the file are only added when none were added before, so
                     // behaviours set in code are never mixed with configured ones.
