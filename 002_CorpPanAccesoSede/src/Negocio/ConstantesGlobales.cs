@@ -73,4 +73,57 @@ namespace CorpPanAccesoSede.Negocio
         {
         }
     }
+
+    /// <summary>
+    /// Códigos de resultado, mecanismos de autenticación e idioma que usan la lógica y las pantallas.
+    /// </summary>
+    internal sealed class Constantes
+    {
+        /// <summary>
+        /// Proceso correcto.
+        /// </summary>
+        public const short OK = 0;
+
+        /// <summary>
+        /// Proceso con error.
+        /// </summary>
+        public const short ERROR = 1;
+
+        /// <summary>
+        /// Hay una versión posterior en el servidor y no se puede continuar.
+        /// </summary>
+        public const short OFICINAS_INFERIOR_VERSION_NO_CONTINUAR = 2;
+
+        /// <summary>
+        /// La versión actual es la correcta.
+        /// </summary>
+        public const short VERSION_ACTUAL_CORRECTA = 3;
+
+        /// <summary>
+        /// Volver a elegir certificado sin cerrar la pantalla.
+        /// </summary>
+        public const short REALOAD = 4;
+
+        /// <summary>
+        /// Autenticación por certificado.
+        /// </summary>
+        public const short Certificado = TipoAutenticacion.Certificado;
+
+        /// <summary>
+        /// Autenticación por usuario y contraseña.
+        /// </summary>
+        public const short UsuarioContrasenna = TipoAutenticacion.UsuarioPassword;
+
+        /// <summary>
+        /// Euskera.
+        /// </summary>
+        public const string IdiomaEuskera = Idioma.Euskera;
+
+        /// <summary>
+        /// Inicializa una nueva instancia de la clase <see cref="Constantes"/>.
+        /// </summary>
+        private Constantes()
+        {
+        }
+    }
 }

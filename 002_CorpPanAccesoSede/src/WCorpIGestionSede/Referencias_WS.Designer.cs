@@ -64,6 +64,19 @@ namespace CorpPanAccesoSede.WCorpIGestionSede {
         }
     }
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://servicios.example/WCORPIGestionSede", ConfigurationName="WCorpIGestionSede.IWCorpIGestionSede")]
+    public interface IWCorpIGestionSede {
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(ExceptionFault), Name="ExceptionFault")]
+        DatosUsuario2 ValidarUsuarioSede(int mecAutenticacion, string codUsuario, string password, bool datosExt);
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    public interface IWCorpIGestionSedeChannel : IWCorpIGestionSede, System.ServiceModel.IClientChannel {
+    }
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public class WCorpIGestionSedeClient : System.ServiceModel.ClientBase<IWCorpIGestionSede>, IWCorpIGestionSede {

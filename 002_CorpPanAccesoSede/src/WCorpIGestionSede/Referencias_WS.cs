@@ -690,4 +690,152 @@ namespace CorpPanAccesoSede.WCorpIGestionSede {
             }
         }
     }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DatosUsuario2", Namespace="http://schemas.datacontract.org/2004/07/WCorpGestionSede")]
+    public class DatosUsuario2 : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private DatosAutenticacion datosAutenticacionFieldField;
+        
+        private Usuario usuarioFieldField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+
+        [global::System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public DatosAutenticacion datosAutenticacionField {
+            get {
+                return this.datosAutenticacionFieldField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.datosAutenticacionFieldField, value) != true)) {
+                    this.datosAutenticacionFieldField = value;
+                    this.RaisePropertyChanged("datosAutenticacionField");
+                }
+            }
+        }
+
+        [global::System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public Usuario usuarioField {
+            get {
+                return this.usuarioFieldField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.usuarioFieldField, value) != true)) {
+                    this.usuarioFieldField = value;
+                    this.RaisePropertyChanged("usuarioField");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DatosAutenticacion", Namespace="http://schemas.datacontract.org/2004/07/WCorpGestionSede")]
+    public class DatosAutenticacion : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private bool accesoPermitidoFieldField;
+        
+        private System.Nullable<int> codConexionFieldField;
+        
+        private string mensajeUsuarioCasFieldField;
+        
+        private string mensajeUsuarioEusFieldField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+
+        [global::System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public bool accesoPermitidoField {
+            get {
+                return this.accesoPermitidoFieldField;
+            }
+            set {
+                if ((this.accesoPermitidoFieldField.Equals(value) != true)) {
+                    this.accesoPermitidoFieldField = value;
+                    this.RaisePropertyChanged("accesoPermitidoField");
+                }
+            }
+        }
+
+        [global::System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public System.Nullable<int> codConexionField {
+            get {
+                return this.codConexionFieldField;
+            }
+            set {
+                if ((this.codConexionFieldField.Equals(value) != true)) {
+                    this.codConexionFieldField = value;
+                    this.RaisePropertyChanged("codConexionField");
+                }
+            }
+        }
+
+        [global::System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public string mensajeUsuarioCasField {
+            get {
+                return this.mensajeUsuarioCasFieldField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.mensajeUsuarioCasFieldField, value) != true)) {
+                    this.mensajeUsuarioCasFieldField = value;
+                    this.RaisePropertyChanged("mensajeUsuarioCasField");
+                }
+            }
+        }
+
+        [global::System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public string mensajeUsuarioEusField {
+            get {
+                return this.mensajeUsuarioEusFieldField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.mensajeUsuarioEusFieldField, value) != true)) {
+                    this.mensajeUsuarioEusFieldField = value;
+                    this.RaisePropertyChanged("mensajeUsuarioEusField");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
 }

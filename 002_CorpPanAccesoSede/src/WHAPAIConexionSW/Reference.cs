@@ -219,6 +219,23 @@ namespace CorpPanAccesoSede.WHAPAIConexionSW {
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://mellarix.es/WHAPAIConexionSW", ConfigurationName="WHAPAIConexionSW.IWHAPAIConexionSW")]
+    internal interface IWHAPAIConexionSW {
+        
+        /// <remarks/>
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.FaultContractAttribute(typeof(ExceptionFault), Name="ExceptionFault")]
+        [System.ServiceModel.FaultContractAttribute(typeof(ValidationFault), Name="ValidationFault")]
+        bool EsPosibleUsarServiciosWeb();
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    internal interface IWHAPAIConexionSWChannel : IWHAPAIConexionSW, System.ServiceModel.IClientChannel {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal class WHAPAIConexionSWClient : System.ServiceModel.ClientBase<IWHAPAIConexionSW>, IWHAPAIConexionSW {
         
