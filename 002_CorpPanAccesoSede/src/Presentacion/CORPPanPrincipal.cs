@@ -74,7 +74,7 @@ namespace CorpPanAccesoSede.Presentacion
         public CORPPanPrincipal()
         {
             this.InitializeComponent();
-            this.Degradado = this.Degradado;
+            this.Degradado = Configuracion.Instance.ConfiguracionPantalla.Degradado;
         }
         
         /// <summary>
@@ -85,7 +85,7 @@ namespace CorpPanAccesoSede.Presentacion
         {
             this.InitializeComponent();
             this.datosIdentificacion = pDatosIdentificacion;
-            this.Degradado = this.Degradado;
+            this.Degradado = Configuracion.Instance.ConfiguracionPantalla.Degradado;
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace CorpPanAccesoSede.Presentacion
                 this.dgCertificadosUsuario.DataSource = dtbCertificados;
                 this.dgCertificadosUsuario.Columns[0].Width = 100;
                 this.dgCertificadosUsuario.Columns[1].Width = 400;
-                this.dgCertificadosUsuario.Columns[2].Width = 0;
+                this.dgCertificadosUsuario.Columns[2].Width = this.dgCertificadosUsuario.Columns[2].MinimumWidth;
                 // The certificate column is hidden but keeps its value, so the click handlers can
                 // read it by index.
                 this.dgCertificadosUsuario.Columns[ColCertificado].Visible = false;

@@ -17,7 +17,8 @@ namespace CorpPanAccesoSede.Utilidades
             try
             {
                 almacen.Open(OpenFlags.ReadOnly);
-                return almacen.Certificates;
+                // Una copia: cerrar el almacén vacía su colección
+                return new X509Certificate2Collection(almacen.Certificates);
             }
             finally
             {

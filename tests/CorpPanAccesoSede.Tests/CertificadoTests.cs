@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using CorpPanAccesoSede.Logica;
+using CorpPanAccesoSede.Negocio;
+using CorpPanAccesoSede.Presentacion;
+using CorpPanAccesoSede.Properties;
+using Xunit;
+
+namespace CorpPanAccesoSede.Tests
+{
+    public sealed class CertificadoTests : IDisposable
+    {
+        private readonly X509Store almacen;
+
+        static CertificadoTests()
+        {
+            // The current user's store lives under XDG_CONFIG_HOME: the test's own, empty folder
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "almacen-" + Guid.NewGuid().ToString("N")));
+        }
+
+        public CertificadoTests()
+        {
+            Entorno.Iniciar();
+            ClavesConfiguracion.CertificadoPrevio = null;
+            almacen = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            almacen.Open(OpenFlags.ReadWrite);
+        }
+
+        public void Dispose()
+        {
+            almacen.RemoveRange(new X509Certificate2Collection(almacen.Certificates));
+            almacen.Close();
+        }
+
+        private X509Certificate2 Instalar(string fichero)
+        {
+            var certificado = new X509Certificate2(Entorno.Ruta(Path.Combine("certificados", fichero)));
+            almacen.Add(certificado);
+            return certificado;
+        }
+
+        private static ResultadoSalida Identificar(params Action<CORPPanPrincipal>[] pasos)
+        {
+            var datos = new DatosIdentificacion { MecAutenticacion = Constantes.Certificado, CodUsua = "usuario1", Idioma = "C", DireccionProxy = "", PuertoProxy = "" };
+            using (var pantalla = new CORPPanPrincipal(datos))
+            using (new Guion(pasos))
+            {
+                return pantalla.MostrarPantalla();
+            }
+        }
+
+        [Fact]
+        public void CertificadoListadoYAceptadoDevuelveLosDatosDelUsuarioYSeReutiliza()
+        {
+            X509Certificate2 certificado = Instalar("valido.cer");
+            int filas = 0;
+            ResultadoSalida resultado = Identificar(p =>
+            {
+                filas = p.dgCertificadosUsuario.Rows.Count;
+                Guion.Pulsar(p, "ubtAceptar");
+            });
+
+            Assert.Equal(1, filas);
+            Assert.Equal(Constantes.OK, resultado.Resultado);
+            Assert.Equal(1001, resultado.DatosUsuario.usuarioField.codSedeUsuarioField);
+            Assert.Equal(certificado, ClavesConfiguracion.CertificadoPrevio);
+
+            // The next call in the process uses it again without the list
+            Assert.Equal(501, Identificar().DatosUsuario.datosAutenticacionField.codConexionField);
+        }
+
+        [Fact]
+        public void CertificadoCaducadoSeRetieneYCancelarDevuelveError()
+        {
+            Instalar("caducado.cer");
+            short retenido = -1;
+            Guion guion = null;
+            ResultadoSalida resultado = Identificar(
+                p => Guion.Pulsar(p, "ubtAceptar"),
+                p => { retenido = ((ResultadoSalida)typeof(CORPPanPrincipal).GetField("resDevuelto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p)).Resultado; Guion.Pulsar(p, "ubtCancelar"); });
+
+            Assert.Equal(Constantes.REALOAD, retenido);
+            Assert.Equal(Constantes.ERROR, resultado.Resultado);
+            Assert.Null(ClavesConfiguracion.CertificadoPrevio);
+        }
+
+        [Fact]
+        public void CertificadosSinNingunoYConUno()
+        {
+            DatosDevueltos ninguno = LogicaPrincipal.Certificados();
+            Assert.Equal(Constantes.ERROR, ninguno.Resultado);
+            Assert.Equal(Literales.errNingunCertificado, ninguno.DescripcionError);
+
+            X509Certificate2 certificado = Instalar("valido.cer");
+            var lista = (List<object>)LogicaPrincipal.Certificados().ListaCertificados;
+            var datos = (List<object>)Assert.Single(lista);
+            Assert.Equal("Usuario Valido", datos[0]);
+            Assert.Equal("Usuario Valido", datos[1]);
+            Assert.Equal(certificado.NotAfter, datos[2]);
+            Assert.Equal(certificado.NotBefore, datos[3]);
+            Assert.Equal(certificado, datos[4]);
+        }
+    }
+}
