@@ -14,10 +14,10 @@ namespace CorpPanAccesoSede.Presentacion
     public class Actualizar
     {
         private FrmEspera frmBarra;
-        private readonly VersionApp versionLibreriaLocal = new VersionApp();
+        private static readonly VersionApp versionLibreriaLocal = new VersionApp();
         private readonly VersionApp versionLibreriaServidor = new VersionApp();
         private readonly BackgroundWorker bWorkerDescargando = new BackgroundWorker();
-        private string rutaFicheroActualizacion;
+        private static string rutaFicheroActualizacion;
 
         public static string ObtenerVersionLibreria()
         {
