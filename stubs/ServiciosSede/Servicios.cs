@@ -1,14 +1,12 @@
 // Stand-in for the web services that cannot be had here: the three contracts of the component,
 // answered from the data files (versiones.txt, usuarios.txt).
 using System.Linq;
-using System.ServiceModel;
 using CorpPanAccesoSede.WCorpIGestionSede;
 using CorpPanAccesoSede.WHAPAIConexionSW;
 using CorpPanAccesoSede.WHAPAIVersiones;
 
 namespace ServiciosSede
 {
-    [ServiceBehavior(UseSynchronizationContext = false)]
     internal class ConexionSW : IWHAPAIConexionSW
     {
         public bool EsPosibleUsarServiciosWeb()
@@ -17,7 +15,6 @@ namespace ServiciosSede
         }
     }
 
-    [ServiceBehavior(UseSynchronizationContext = false)]
     internal class Versiones : IWHAPAIVersiones
     {
         public string ObtenerUltimaVersionAplicacion(string codigoAplicacion)
@@ -36,7 +33,6 @@ namespace ServiciosSede
     /// Plain sign-in: mechanism 3 needs the user's code and password; mechanism 2 (certificate)
     /// finds the user by code alone, since over plain HTTP the certificate is not seen.
     /// </summary>
-    [ServiceBehavior(UseSynchronizationContext = false)]
     internal class GestionSede : IWCorpIGestionSede
     {
         public DatosUsuario2 ValidarUsuarioSede(int mecAutenticacion, string codUsuario, string password, bool datosExt)

@@ -1,6 +1,7 @@
 using System;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
+using System.Threading;
 using CorpPanAccesoSede.Negocio;
 using CorpPanAccesoSede.Properties;
 using CorpPanAccesoSede.WCorpIGestionSede;
@@ -98,11 +99,15 @@ namespace CorpPanAccesoSede.Utilidades
         }
 
         /// <summary>
-        /// Hace la llamada y cierra el canal; si falla, lo aborta.
+        /// Hace la llamada y cierra el canal; si falla, lo aborta. Se hace sin el contexto de
+        /// sincronización de la ventana: el cliente HTTP de Mono dejaría en él la continuación de
+        /// la escritura, y la ventana está esperando a esta llamada.
         /// </summary>
         private static TResultado Llamar<TCanal, TResultado>(TCanal canal, Func<TCanal, TResultado> llamada)
             where TCanal : IClientChannel
         {
+            SynchronizationContext contexto = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 TResultado resultado = llamada(canal);
@@ -113,6 +118,10 @@ namespace CorpPanAccesoSede.Utilidades
             {
                 canal.Abort();
                 throw;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(contexto);
             }
         }
 
