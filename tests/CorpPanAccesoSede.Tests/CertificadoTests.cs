@@ -41,11 +41,11 @@ namespace CorpPanAccesoSede.Tests
             return certificado;
         }
 
-        private static ResultadoSalida Identificar(params Action<CORPPanPrincipal>[] pasos)
+        private static ResultadoSalida Identificar(Guion guion)
         {
             var datos = new DatosIdentificacion { MecAutenticacion = Constantes.Certificado, CodUsua = "usuario1", Idioma = "C", DireccionProxy = "", PuertoProxy = "" };
             using (var pantalla = new CORPPanPrincipal(datos))
-            using (new Guion(pasos))
+            using (guion)
             {
                 return pantalla.MostrarPantalla();
             }
@@ -56,11 +56,11 @@ namespace CorpPanAccesoSede.Tests
         {
             X509Certificate2 certificado = Instalar("valido.cer");
             int filas = 0;
-            ResultadoSalida resultado = Identificar(p =>
+            ResultadoSalida resultado = Identificar(new Guion(p =>
             {
                 filas = p.dgCertificadosUsuario.Rows.Count;
                 Guion.Pulsar(p, "ubtAceptar");
-            });
+            }));
 
             Assert.Equal(1, filas);
             Assert.Equal(Constantes.OK, resultado.Resultado);
@@ -68,20 +68,18 @@ namespace CorpPanAccesoSede.Tests
             Assert.Equal(certificado, ClavesConfiguracion.CertificadoPrevio);
 
             // The next call in the process uses it again without the list
-            Assert.Equal(501, Identificar().DatosUsuario.datosAutenticacionField.codConexionField);
+            Assert.Equal(501, Identificar(new Guion()).DatosUsuario.datosAutenticacionField.codConexionField);
         }
 
         [Fact]
         public void CertificadoCaducadoSeRetieneYCancelarDevuelveError()
         {
             Instalar("caducado.cer");
-            short retenido = -1;
-            Guion guion = null;
-            ResultadoSalida resultado = Identificar(
-                p => Guion.Pulsar(p, "ubtAceptar"),
-                p => { retenido = ((ResultadoSalida)typeof(CORPPanPrincipal).GetField("resDevuelto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p)).Resultado; Guion.Pulsar(p, "ubtCancelar"); });
+            // The window stays open after the expired one, so Cancel can be pressed and confirmed
+            var guion = new Guion(p => Guion.Pulsar(p, "ubtAceptar"), p => Guion.Pulsar(p, "ubtCancelar"));
+            ResultadoSalida resultado = Identificar(guion);
 
-            Assert.Equal(Constantes.REALOAD, retenido);
+            Assert.Equal(new[] { Literales.errCertificadoCaducado, Literales.SalirSinSeleccion }, guion.Mensajes);
             Assert.Equal(Constantes.ERROR, resultado.Resultado);
             Assert.Null(ClavesConfiguracion.CertificadoPrevio);
         }
