@@ -83,7 +83,8 @@ namespace ServiciosSede
         }
 
         /// <summary>
-        /// GET /actualizador/CODIGO answers with the file that versiones.txt names for that application.
+        /// GET /actualizador/CODIGO answers with the file that versiones.txt names for that application,
+        /// or 404 when there is none.
         /// </summary>
         private void ServirFicheros()
         {
@@ -107,14 +108,16 @@ namespace ServiciosSede
                 string[] version = Leer("versiones.txt").FirstOrDefault(v => v[0] == codigo);
                 using (HttpListenerResponse respuesta = contexto.Response)
                 {
-                    if (version == null)
+                    string fichero = version == null ? null : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, version[2]);
+                    if (fichero == null || !File.Exists(fichero))
                     {
                         respuesta.StatusCode = 404;
                         continue;
                     }
 
-                    byte[] contenido = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, version[2]));
-                    respuesta.ContentLength64 = contenido.Length;
+                    // Sent in chunks, without Content-Length, as a server that streams the file does
+                    byte[] contenido = File.ReadAllBytes(fichero);
+                    respuesta.SendChunked = true;
                     respuesta.OutputStream.Write(contenido, 0, contenido.Length);
                 }
             }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using CorpPanAccesoSede.Negocio;
@@ -45,6 +46,25 @@ namespace CorpPanAccesoSede.Tests
                 Entorno.VersionServidor(Entorno.CodigoAplicacion, "1.6");
                 File.Delete(descargado);
                 File.Delete(argumentos);
+            }
+        }
+
+        [Fact]
+        public void DescargaFallidaNoSeDaPorBuena()
+        {
+            // The stand-in answers 404 for an updater file it does not have
+            Entorno.VersionServidor(Entorno.CodigoAplicacion, "1.7", "noexiste.exe");
+            try
+            {
+                using (new Guion())
+                {
+                    var ex = Assert.Throws<PresentacionException>(() => new Actualizar().LanzarNuevaVersionLibreriaCorpPanAccesoSede());
+                    Assert.IsType<WebException>(ex.InnerException);
+                }
+            }
+            finally
+            {
+                Entorno.VersionServidor(Entorno.CodigoAplicacion, "1.6");
             }
         }
 

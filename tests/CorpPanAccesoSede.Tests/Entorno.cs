@@ -44,15 +44,15 @@ namespace CorpPanAccesoSede.Tests
         }
 
         /// <summary>
-        /// Sets the version the stand-in gives for an application code.
+        /// Sets the version the stand-in gives for an application code, and the file it serves as its updater.
         /// </summary>
-        public static void VersionServidor(string codigoAplicacion, string version)
+        public static void VersionServidor(string codigoAplicacion, string version, string actualizador = "CORPPanAccesoSedeActualizacion.exe")
         {
             Iniciar();
             string fichero = Path.Combine(carpetaDatos, "versiones.txt");
             var lineas = new List<string>(File.ReadAllLines(fichero));
             lineas.RemoveAll(l => l.StartsWith(codigoAplicacion + ";", StringComparison.Ordinal));
-            lineas.Add(codigoAplicacion + ";" + version + ";CORPPanAccesoSedeActualizacion.exe");
+            lineas.Add(codigoAplicacion + ";" + version + ";" + actualizador);
             File.WriteAllLines(fichero, lineas);
         }
 

@@ -18,6 +18,7 @@ namespace CorpPanAccesoSede.Presentacion
         private readonly VersionApp versionLibreriaServidor = new VersionApp();
         private readonly BackgroundWorker bWorkerDescargando = new BackgroundWorker();
         private static string rutaFicheroActualizacion;
+        private Exception errorDescarga;
 
         public static string ObtenerVersionLibreria()
         {
@@ -118,7 +119,7 @@ namespace CorpPanAccesoSede.Presentacion
                         return false;
                     }
                     //// Actualizamos la ruta hacia exe
-                    rutaFichero = rutaDestino + ficheroInstalador;
+                    rutaFicheroActualizacion = rutaFichero = rutaDestino + ficheroInstalador;
 
                 }
 
@@ -212,6 +213,7 @@ namespace CorpPanAccesoSede.Presentacion
         {
             try
             {
+                errorDescarga = e.Error;
                 frmBarra.Visible = false;
                 frmBarra.Close();
             }
@@ -244,6 +246,9 @@ namespace CorpPanAccesoSede.Presentacion
 
                         frmBarra = new FrmEspera();
                         frmBarra.ShowDialog();
+
+                        /// Si la descarga ha fallado, no se sigue con la actualización
+                        if (errorDescarga != null) throw errorDescarga;
                     }
                 }
                 return result;

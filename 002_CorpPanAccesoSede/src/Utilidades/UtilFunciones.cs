@@ -111,7 +111,8 @@ namespace CorpPanAccesoSede.Utilidades
                         using (Stream streamLocal = new FileStream(sourcePath, FileMode.Create, FileAccess.Write, FileShare.None))
                         {
                             int byteRead;
-                            byte[] buffer = new byte[contentLength];
+                            // Sin Content-Length (respuesta por trozos) el tamaño es -1
+                            byte[] buffer = new byte[contentLength > 0 ? contentLength : 4096];
                             while ((byteRead = streamRemoto.Read(buffer, 0, buffer.Length)) > 0)
                             {
                                 streamLocal.Write(buffer, 0, byteRead);
