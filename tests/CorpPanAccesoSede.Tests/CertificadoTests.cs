@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using CorpPanAccesoSede.Logica;
 using CorpPanAccesoSede.Negocio;
 using CorpPanAccesoSede.Presentacion;
 using CorpPanAccesoSede.Properties;
+using CorpPanAccesoSede.Utilidades;
 using Xunit;
 
 namespace CorpPanAccesoSede.Tests
@@ -51,10 +53,17 @@ namespace CorpPanAccesoSede.Tests
             }
         }
 
+        private static int SuscritosCambioCultura()
+        {
+            var evento = (Delegate)typeof(Localizador).GetField("CulturaChanged", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Localizador.Instance);
+            return evento == null ? 0 : evento.GetInvocationList().Length;
+        }
+
         [Fact]
         public void CertificadoListadoYAceptadoDevuelveLosDatosDelUsuarioYSeReutiliza()
         {
             X509Certificate2 certificado = Instalar("valido.cer");
+            int suscritos = SuscritosCambioCultura();
             int filas = 0;
             ResultadoSalida resultado = Identificar(new Guion(p =>
             {
@@ -69,6 +78,9 @@ namespace CorpPanAccesoSede.Tests
 
             // The next call in the process uses it again without the list
             Assert.Equal(501, Identificar(new Guion()).DatosUsuario.datosAutenticacionField.codConexionField);
+
+            // The closed windows no longer follow a change of language
+            Assert.Equal(suscritos, SuscritosCambioCultura());
         }
 
         [Fact]

@@ -15,14 +15,17 @@ namespace CorpPanAccesoSede.Presentacion
         private bool loaded = false;
 
         /// <summary>
-        /// Constructor de BaseForm, se suscribe al evento <see cref="Localizador.CulturaChanged"/>.
+        /// Constructor de BaseForm, se suscribe al evento <see cref="Localizador.CulturaChanged"/>
+        /// hasta que se libera la ventana.
         /// </summary>
         protected BaseForm()
         {
-            Localizador.Instance.CulturaChanged += (s, e) =>
+            EventHandler culturaChanged = (s, e) =>
             {
                 DoActualizarIdiomaInterfaz();
             };
+            Localizador.Instance.CulturaChanged += culturaChanged;
+            this.Disposed += (s, e) => Localizador.Instance.CulturaChanged -= culturaChanged;
         }
 
         //@LOCDOC-BEGIN[method-actualizaridiomainterfaz]
