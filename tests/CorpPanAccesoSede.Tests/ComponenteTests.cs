@@ -37,6 +37,8 @@ namespace CorpPanAccesoSede.Tests
         {
             var degradado = new Degradado { Angulo = 45f, ColorInicial = Color.White, ColorFinal = Color.Black };
             Assert.True(degradado == new Degradado { Angulo = 45f, ColorInicial = Color.White, ColorFinal = Color.Black });
+            // Ten times 0.1f add up to 1.0000001f
+            Assert.True(new Degradado { Angulo = 1f } == new Degradado { Angulo = 1.0000001f });
             Assert.True(degradado != new Degradado { Angulo = 46f, ColorInicial = Color.White, ColorFinal = Color.Black });
             Assert.True(degradado != new Degradado { Angulo = 45f, ColorInicial = Color.White, ColorFinal = Color.Red });
             Assert.True(degradado != null);

@@ -4,7 +4,7 @@ namespace CorpPanAccesoSede.Utilidades
 {
     internal static class FloatExtensions
     {
-        private const double Epsilon = 1e-15;
+        private const float Epsilon = 1e-6f;
 
         /// <summary>
         /// Devuelve si dos floats son aproximadamente iguales
@@ -15,8 +15,8 @@ namespace CorpPanAccesoSede.Utilidades
         public static bool AboutEqual(this float valorX, float valorY)
         {
             // The difference is computed in float and equal values pass because the test is
-            // inclusive. The bound is the double constant cast to float.
-            return Math.Abs(valorX - valorY) <= (float)Epsilon;
+            // inclusive. The bound is relative to the larger value, as float precision is.
+            return Math.Abs(valorX - valorY) <= Epsilon * Math.Max(Math.Abs(valorX), Math.Abs(valorY));
         }
     }
 }
