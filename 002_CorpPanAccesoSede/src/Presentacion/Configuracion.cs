@@ -238,7 +238,7 @@ namespace CorpPanAccesoSede.Presentacion
                 VentanaBarraTituloColorTexto = Color.FromName(Negocio.ClavesConfiguracion.ventanaBarraTituloColorTexto),
                 VentanaBarraTituloDegradadoColorFinal = Color.FromName(Negocio.ClavesConfiguracion.ventanaBarraTituloDegradadoColorFinal),
                 VentanaBarraTituloDegradadoColorInicial = Color.FromName(Negocio.ClavesConfiguracion.ventanaBarraTituloDegradadoColorInicial),
-                VentanaColorFondo = Color.FromName(Negocio.ClavesConfiguracion.ventanaBarraTituloColorFondo),
+                VentanaColorFondo = LeerEntradaColorRgb(Negocio.ClavesConfiguracion.ventanaBarraTituloColorFondo),
                 MenuPrincipalColorFondo = LeerEntradaColorRgb(Negocio.ClavesConfiguracion.ventanaMenuPrincipalColorFondo),
                 BarraTituloColorFondo = LeerEntradaColorRgb(Negocio.ClavesConfiguracion.ventanaBarraTituloColorFondo),
                 BarraTituloColorFondo2 = LeerEntradaColorRgb(Negocio.ClavesConfiguracion.ventanaBarraTituloColorFondo2),

@@ -19,8 +19,10 @@ namespace CorpPanAccesoSede.Presentacion
             // one type.
             try
             {
-                MensajeForm mensajeForm = new MensajeForm(mensaje, ModoMensaje.Error);
-                mensajeForm.ShowDialog();
+                using (MensajeForm mensajeForm = new MensajeForm(mensaje, ModoMensaje.Error))
+                {
+                    mensajeForm.ShowDialog();
+                }
             }
             catch (PresentacionException)
             {                
@@ -39,11 +41,13 @@ namespace CorpPanAccesoSede.Presentacion
         /// </summary>
         public static bool MensajeConfirmacion(string mensaje)
         {
-            MensajeForm mensajeForm = new MensajeForm(mensaje, ModoMensaje.Confirm);
-            mensajeForm.ShowDialog();
-            // Only the exact reply "SI" counts as yes; closing the dialog any other way returns
-            // false.
-            return (mensajeForm.Respuesta == "SI");
+            using (MensajeForm mensajeForm = new MensajeForm(mensaje, ModoMensaje.Confirm))
+            {
+                mensajeForm.ShowDialog();
+                // Only the exact reply "SI" counts as yes; closing the dialog any other way returns
+                // false.
+                return (mensajeForm.Respuesta == "SI");
+            }
         }
 
         /// <summary>
@@ -59,8 +63,10 @@ namespace CorpPanAccesoSede.Presentacion
                 if (ex.InnerException != null)
                     infoDetalle = infoDetalle + " " + ex.InnerException;
 
-                MensajeForm mensajeForm = new MensajeForm(tipoExcepcion, infoDetalle, ModoMensaje.Excepcion);
-                mensajeForm.ShowDialog();
+                using (MensajeForm mensajeForm = new MensajeForm(tipoExcepcion, infoDetalle, ModoMensaje.Excepcion))
+                {
+                    mensajeForm.ShowDialog();
+                }
             }
             catch (PresentacionException)
             {
@@ -82,8 +88,10 @@ namespace CorpPanAccesoSede.Presentacion
                 // A null or empty message shows no dialog at all.
                 if (!string.IsNullOrEmpty(mensaje))
                 {
-                    MensajeForm mensajeForm = new MensajeForm(mensaje, ModoMensaje.Warning);
-                    mensajeForm.ShowDialog();
+                    using (MensajeForm mensajeForm = new MensajeForm(mensaje, ModoMensaje.Warning))
+                    {
+                        mensajeForm.ShowDialog();
+                    }
                 }
             }
             catch (PresentacionException)
