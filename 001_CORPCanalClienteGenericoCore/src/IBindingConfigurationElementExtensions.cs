@@ -57,11 +57,22 @@ namespace CORPCanalClienteGenerico.Core
                 return new WSDualHttpBinding();
             }
 
+            // Each 2007 element derives from the element checked after it, so it is checked first.
+            if (configurationElement is WS2007HttpBindingElement)
+            {
+                return new WS2007HttpBinding();
+            }
+
             // WSFederationHttpBindingElement is checked after WSHttpBindingElement. If it derives
             // from that type, the earlier test matches first and a WSHttpBinding is returned.
             if (configurationElement is WSHttpBindingElement)
             {
                 return new WSHttpBinding();
+            }
+
+            if (configurationElement is WS2007FederationHttpBindingElement)
+            {
+                return new WS2007FederationHttpBinding();
             }
 
             if (configurationElement is WSFederationHttpBindingElement)

@@ -38,6 +38,9 @@ namespace CorpPanAccesoSede.Tests
         <binding name=""grande"" maxReceivedMessageSize=""123456"" />
         <binding name=""pequeno"" maxReceivedMessageSize=""2048"" />
       </basicHttpBinding>
+      <ws2007FederationHttpBinding>
+        <binding name=""federado"" maxReceivedMessageSize=""4096"" />
+      </ws2007FederationHttpBinding>
     </bindings>
     <behaviors>
       <endpointBehaviors>
@@ -50,6 +53,7 @@ namespace CorpPanAccesoSede.Tests
       <endpoint name=""primero"" address=""" + Direccion + @""" binding=""basicHttpBinding"" bindingConfiguration=""grande"" contract=""Pruebas.IEco"">
         <identity><dns value=""servidor.example"" /></identity>
       </endpoint>
+      <endpoint name=""federado"" address=""http://localhost:18733/federado"" binding=""ws2007FederationHttpBinding"" bindingConfiguration=""federado"" contract=""Pruebas.IEco"" />
       <endpoint name=""segundo"" address=""http://localhost:18732/otro"" binding=""basicHttpBinding"" bindingConfiguration=""pequeno"" behaviorConfiguration=""depurar"" contract=""Pruebas.IEco"" />
     </client>
   </system.serviceModel>
@@ -80,6 +84,15 @@ namespace CorpPanAccesoSede.Tests
                 Assert.Equal(2048, ((BasicHttpBinding)endpoint.Binding).MaxReceivedMessageSize);
                 Assert.Null(endpoint.Address.Identity);
                 Assert.True(endpoint.Behaviors.Find<CallbackDebugBehavior>().IncludeExceptionDetailInFaults);
+            }
+        }
+
+        [Fact]
+        public void EnlaceDe2007TomaSuPropioTipo()
+        {
+            using (var canal = new CanalClienteGenerico<IEcoChannel>("federado", EscribirConfig()))
+            {
+                Assert.Equal(4096, Assert.IsType<WS2007FederationHttpBinding>(canal.Endpoint.Binding).MaxReceivedMessageSize);
             }
         }
 
