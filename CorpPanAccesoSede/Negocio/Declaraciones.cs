@@ -6,9 +6,7 @@ namespace CorpPanAccesoSede.Negocio
         /// <summary>
         /// Nombre del Idioma
         /// </summary>
-        /// <!--@LOCDOC-BEGIN[var-idioma-app]-->
         private static string idiomaApp;
-        /// <!--@LOCDOC-END[var-idioma-app]-->
 
         /// <summary>
         /// Inicializa o obtiene el nombre del idioma.

@@ -10,9 +10,7 @@ namespace CorpPanAccesoSede.Negocio
         /// <summary>
         /// Variable que contiene el resultado de la salida.
         /// </summary>
-        /// <!--@LOCDOC-BEGIN[var-resultado]-->
         private short resultado;
-        /// <!--@LOCDOC-END[var-resultado]-->
 
         /// <summary>
         /// Obtiene el resultado del componente.
@@ -32,9 +30,7 @@ namespace CorpPanAccesoSede.Negocio
         /// <summary>
         /// Variable que contiene la descripción de la salida.
         /// </summary>
-        /// <!--@LOCDOC-BEGIN[var-descripcionerror]-->
         private string descripcionError;
-        /// <!--@LOCDOC-END[var-descripcionerror]-->
 
         /// <summary>
         /// Obtiene la descripción del error del componente.
@@ -58,9 +54,7 @@ namespace CorpPanAccesoSede.Negocio
         /// <summary>
         /// Variable que contiene los datos de usuario obtenido por la llamda a un Web Services.
         /// </summary>
-        /// <!--@LOCDOC-BEGIN[var-datosusuario]-->
         private DatosUsuario2 datosUsuario;
-        /// <!--@LOCDOC-END[var-datosusuario]-->
 
         /// <summary>
         /// Obtiene el datosUsuario

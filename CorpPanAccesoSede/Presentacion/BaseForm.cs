@@ -28,7 +28,6 @@ namespace CorpPanAccesoSede.Presentacion
             this.Disposed += (s, e) => Localizador.Instance.CulturaChanged -= culturaChanged;
         }
 
-        //@LOCDOC-BEGIN[method-actualizaridiomainterfaz]
         /// <summary>
         /// Método virtual que se debe sobreescribir para actualizar el idioma de la interfaz.
         /// </summary>
@@ -38,7 +37,6 @@ namespace CorpPanAccesoSede.Presentacion
         public virtual void ActualizarIdiomaInterfaz()
         {
         }
-        //@LOCDOC-END[method-actualizaridiomainterfaz]
 
         /// <summary>
         /// Establece <c>loaded</c> a <c>true</c> y ejecuta el método <see cref="ActualizarIdiomaInterfaz"/>.

@@ -19,12 +19,10 @@ namespace CorpPanAccesoSede.Presentacion
     /// </remarks>
     internal sealed class Configuracion : ConfiguracionBase
     {
-        //@LOCDOC-BEGIN[var-staticlock]
         /// <summary>
         /// Monitor para el acceso bloqueado al constructor del singleton.
         /// </summary>
         private static readonly object staticLock = new object();
-        //@LOCDOC-END[var-staticlock]
 
         /// <summary>
         /// Instancia única del singleton.
@@ -36,25 +34,18 @@ namespace CorpPanAccesoSede.Presentacion
         // Las claves siguientes se van a eliminar del Configuracion una vez que se haga el merge de las aplicaciones y se traten.
         // Se ponen en la clase Negocio.ClavesConfiguracion aunque de nuevo se tendran que ver una vez se haga el merge final para ver si se dejan (provisionalmente) o no
 
-        //@LOCDOC-BEGIN[var-codigoaplicacion]
         /// <summary>
         /// Código de la aplicación.
         /// </summary>
         private readonly string codigoAplicacion;
-        //@LOCDOC-END[var-codigoaplicacion]
-        //@LOCDOC-BEGIN[var-configuracionpantalla]
         /// <summary>
         /// Configuración de la pantalla.
         /// </summary>
         private readonly IConfiguracionPantalla configuracionPantalla;
-        //@LOCDOC-END[var-configuracionpantalla]
-        //@LOCDOC-BEGIN[var-rutaconexion]
         /// <summary>
         /// Ruta digital de la conexion.
         /// </summary>
         private readonly string rutaConexion;
-        //@LOCDOC-END[var-rutaconexion]
-        //@LOCDOC-BEGIN[var-validarconexion]
         /// <summary>
         /// Método de validación de conexión.
         /// </summary>
