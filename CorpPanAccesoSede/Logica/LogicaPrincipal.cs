@@ -28,22 +28,22 @@ namespace CorpPanAccesoSede.Logica
 
             try
             {
-                if (pDatosIdentificacion.MecAutenticacion == 3)
+                if (pDatosIdentificacion.MecAutenticacion == Constantes.UsuarioContrasenna)
                 {
                     if (string.IsNullOrEmpty(pDatosIdentificacion.CodUsua.Trim()))
                     {
-                        resultado.SetResultado = 1;
+                        resultado.SetResultado = Constantes.ERROR;
                         resultado.SetDescripcionError = Literales.ErrObligatorioUsuario;
                     }
                     else if (string.IsNullOrEmpty(pDatosIdentificacion.Password.Trim()))
                     {
-                        resultado.SetResultado = 1;
+                        resultado.SetResultado = Constantes.ERROR;
                         resultado.SetDescripcionError = Literales.ErrObligatorioPassword;
                     }
                 }
-                else if (pDatosIdentificacion.MecAutenticacion != 2)
+                else if (pDatosIdentificacion.MecAutenticacion != Constantes.Certificado)
                 {
-                    resultado.SetResultado = 1;
+                    resultado.SetResultado = Constantes.ERROR;
                     resultado.SetDescripcionError = Literales.ErrMecAutenticacion;
                 }
             }
@@ -70,7 +70,7 @@ namespace CorpPanAccesoSede.Logica
                 /// Si se ha indicado en CCAIZE.ini
                 if (pValidarConexion == "S" && !UtilFunciones.ExisteConexionInternet(pRutaConexion))
                 {
-                    resultado.SetResultado = 1;
+                    resultado.SetResultado = Constantes.ERROR;
                     resultado.SetDescripcionError = Literales.errComprobacionConexionInternet;
                     return resultado;
                 }
@@ -79,12 +79,12 @@ namespace CorpPanAccesoSede.Logica
                 if (pValidarPosibleUsarSW == "S")
                 {
                     resultado = UtilLlamadasServicios.PosibleUsarServiciosWeb(pRutaWhapaiConexion);
-                    if (resultado.Resultado != 0)
+                    if (resultado.Resultado != Constantes.OK)
                     {
                         /// Sin dirección y puerto de proxy, es seguro de que esty volviendo por fallo de conexion
                         if (!string.IsNullOrEmpty(pProxyDireccion) || !string.IsNullOrEmpty(pProxyPuerto))
                         {
-                            resultado.SetResultado = 1;
+                            resultado.SetResultado = Constantes.ERROR;
                             resultado.SetDescripcionError = Literales.errConexionReviseProxy;
                         }
                         else
@@ -115,7 +115,7 @@ namespace CorpPanAccesoSede.Logica
                 if (pPuerto != 0 && string.IsNullOrEmpty(pProxyDireccion) && string.IsNullOrEmpty(pProxyPuerto) 
                     && !UtilFunciones.IsPortOpen(pRutaConexion, pPuerto))
                 {
-                    resultado.SetResultado = 1;
+                    resultado.SetResultado = Constantes.ERROR;
                     return resultado;
                 }
             }
@@ -141,14 +141,14 @@ namespace CorpPanAccesoSede.Logica
                 /// Si es nula ultimaVersionAplicacion -> Seguramente no hay conexión a internet
                 if (string.IsNullOrEmpty(ultimaVersionAplicacion))
                 {
-                    resultado.SetResultado = 1;
+                    resultado.SetResultado = Constantes.ERROR;
                     resultado.SetDescripcionError = Literales.errConexionInternet;
                     return resultado;
                 }
                 if (UtilFunciones.ComprobarVersionServidorMayorOIgualQueVersionActual(pVersionActualAplicacion, ultimaVersionAplicacion))
                 {
                     /// Si es diferente, comprobar si es posterior al actual -> Ofrecer descarga
-                    resultado.SetResultado = 2;
+                    resultado.SetResultado = Constantes.OFICINAS_INFERIOR_VERSION_NO_CONTINUAR;
                     resultado.SetDescripcionError = Literales.avisoVersionPosteriorNoContinuar;
                     return resultado;
                 }
@@ -176,29 +176,29 @@ namespace CorpPanAccesoSede.Logica
                 var datosAutenticacion = usuario.datosAutenticacionField;
                 if (datosAutenticacion.accesoPermitidoField)
                 {
-                    if (Declaraciones.IdiomaApp == "C" && !string.IsNullOrEmpty(datosAutenticacion.mensajeUsuarioCasField))
+                    if (Declaraciones.IdiomaApp == Idioma.Castellano && !string.IsNullOrEmpty(datosAutenticacion.mensajeUsuarioCasField))
                     {
                         resultado.SetDescripcionError = datosAutenticacion.mensajeUsuarioCasField;
                     }
-                    if (Declaraciones.IdiomaApp == "E" && !string.IsNullOrEmpty(datosAutenticacion.mensajeUsuarioEusField))
+                    if (Declaraciones.IdiomaApp == Idioma.Euskera && !string.IsNullOrEmpty(datosAutenticacion.mensajeUsuarioEusField))
                     {
                         resultado.SetDescripcionError = datosAutenticacion.mensajeUsuarioEusField;
                     }
 
-                    resultado.SetResultado = 0;
+                    resultado.SetResultado = Constantes.OK;
                     resultado.SetDatosUsuario = usuario;
                 }
                 else
                 {
-                    if (Declaraciones.IdiomaApp == "C" && !string.IsNullOrEmpty(datosAutenticacion.mensajeUsuarioCasField))
+                    if (Declaraciones.IdiomaApp == Idioma.Castellano && !string.IsNullOrEmpty(datosAutenticacion.mensajeUsuarioCasField))
                     {
                         resultado.SetDescripcionError = datosAutenticacion.mensajeUsuarioCasField;
                     }
-                    if (Declaraciones.IdiomaApp == "E" && !string.IsNullOrEmpty(datosAutenticacion.mensajeUsuarioEusField))
+                    if (Declaraciones.IdiomaApp == Idioma.Euskera && !string.IsNullOrEmpty(datosAutenticacion.mensajeUsuarioEusField))
                     {
                         resultado.SetDescripcionError = datosAutenticacion.mensajeUsuarioEusField;
                     }
-                    resultado.SetResultado = 1;
+                    resultado.SetResultado = Constantes.ERROR;
                     resultado.SetDatosUsuario = new DatosUsuario2();
                 }
             }
@@ -228,7 +228,7 @@ namespace CorpPanAccesoSede.Logica
 
                 if (certificadosCollection.Count == 0)
                 {
-                    datosDevueltos.Resultado = 1;
+                    datosDevueltos.Resultado = Constantes.ERROR;
                     datosDevueltos.DescripcionError = Literales.errNingunCertificado;
                 }
                 else

@@ -347,8 +347,8 @@ namespace CorpPanAccesoSede.Presentacion
                 {
                     case Constantes.IdiomaEuskera:
                         {
-                            CultureInfo ci = new CultureInfo("eu-ES", true);
-                            Localizador.Instance.NombreCultura = "eu-ES";
+                            CultureInfo ci = new CultureInfo(Localizador.NombreCulturaEuskera, true);
+                            Localizador.Instance.NombreCultura = Localizador.NombreCulturaEuskera;
                             Thread.CurrentThread.CurrentCulture = ci;
                             Thread.CurrentThread.CurrentUICulture = ci;
                             break;
@@ -356,8 +356,8 @@ namespace CorpPanAccesoSede.Presentacion
 
                     default:
                         {
-                            CultureInfo ci2 = new CultureInfo("es-ES", true);
-                            Localizador.Instance.NombreCultura = "es-ES";
+                            CultureInfo ci2 = new CultureInfo(Localizador.NombreCulturaEspaniol, true);
+                            Localizador.Instance.NombreCultura = Localizador.NombreCulturaEspaniol;
                             Thread.CurrentThread.CurrentCulture = ci2;
                             Thread.CurrentThread.CurrentUICulture = ci2;
                             break;
@@ -753,7 +753,7 @@ namespace CorpPanAccesoSede.Presentacion
                 this.dgCertificadosUsuario.DataSource = dtbCertificados;
                 this.dgCertificadosUsuario.Columns[0].Width = 100;
                 this.dgCertificadosUsuario.Columns[1].Width = 400;
-                this.dgCertificadosUsuario.Columns[2].Width = this.dgCertificadosUsuario.Columns[2].MinimumWidth;
+                this.dgCertificadosUsuario.Columns[ColCertificado].Width = this.dgCertificadosUsuario.Columns[ColCertificado].MinimumWidth;
                 // The certificate column is hidden but keeps its value, so the click handlers can
                 // read it by index.
                 this.dgCertificadosUsuario.Columns[ColCertificado].Visible = false;

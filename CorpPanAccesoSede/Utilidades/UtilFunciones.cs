@@ -231,13 +231,13 @@ namespace CorpPanAccesoSede.Utilidades
             switch (valorIdiomaApp)
             { 
                 case Idioma.Euskera:
-                    culturaInfo = new CultureInfo("eu-ES", true);
+                    culturaInfo = new CultureInfo(Localizador.NombreCulturaEuskera, true);
                     break;
                 case Idioma.Castellano:
-                    culturaInfo = new CultureInfo("es-ES", true);
+                    culturaInfo = new CultureInfo(Localizador.NombreCulturaEspaniol, true);
                     break;
                 default:
-                    culturaInfo = new CultureInfo("es-ES", true);
+                    culturaInfo = new CultureInfo(Localizador.NombreCulturaEspaniol, true);
                     break;
             }
 
