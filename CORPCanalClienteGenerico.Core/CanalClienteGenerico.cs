@@ -42,7 +42,7 @@ namespace CORPCanalClienteGenerico.Core
             {
                 // The cast to string picks the name-based overload; a null name means the first
                 // endpoint for the contract is taken from the file.
-                this.Inicializar(configurationPath, (string) null, (EndpointAddress) null);
+                this.Inicializar(configurationPath, (string) null, null);
             }
             catch (Exception ex)
             {
@@ -62,7 +62,7 @@ namespace CORPCanalClienteGenerico.Core
             {
                 // A null address lets CreateDescription fill the address and identity from the
                 // file, while the given binding is kept.
-                this.Inicializar(configurationPath, binding, (EndpointAddress) null);
+                this.Inicializar(configurationPath, binding, null);
             }
             catch (Exception ex)
             {
@@ -100,7 +100,7 @@ namespace CORPCanalClienteGenerico.Core
         {
             try
             {
-                this.Inicializar(configurationPath, endpointConfigurationName, (EndpointAddress) null);
+                this.Inicializar(configurationPath, endpointConfigurationName, null);
             }
             catch (Exception ex)
             {

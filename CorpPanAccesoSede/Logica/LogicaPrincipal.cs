@@ -234,8 +234,7 @@ namespace CorpPanAccesoSede.Logica
                 else
                 {
                     /// Ya cargados
-                    List<object> listaCertif = (UtilCertificadosLocales.ObtenerInformacionCertificados(certificadosCollection)).ToList<object>();
-                    datosDevueltos.ListaCertificados = listaCertif;
+                    datosDevueltos.ListaCertificados = UtilCertificadosLocales.ObtenerInformacionCertificados(certificadosCollection).ToList<object>();
                 }
             }
             catch (LogicaException)

@@ -571,9 +571,8 @@ namespace CorpPanAccesoSede.Presentacion
         {
             // The result starts as ERROR, so any exception path below that does not reassign it
             // returns ERROR.
-            ResultadoSalida res = new ResultadoSalida();
-            res.SetResultado = Constantes.ERROR;
-            ResultadoSalida resultado = res;
+            ResultadoSalida resultado = new ResultadoSalida();
+            resultado.SetResultado = Constantes.ERROR;
             try
             {
                 switch (this.datosIdentificacion.MecAutenticacion)
@@ -738,8 +737,7 @@ namespace CorpPanAccesoSede.Presentacion
                 // grid.
                 foreach (List<object> listaDatos in listaCertificados)
                 {
-                    DataRow row;
-                    row = dtbCertificados.NewRow();
+                    DataRow row = dtbCertificados.NewRow();
                     colImagenCertificado.Image = Resources.Certificado;
                     // Row column 0 ("Icono") receives the three-line description text. Row column
                     // 1 receives the certificate.
@@ -923,7 +921,7 @@ namespace CorpPanAccesoSede.Presentacion
             this.pnlBotonera.TabIndex = 105;
 
             // ubtAceptar
-            appearance1.AlphaLevel = (short)255;
+            appearance1.AlphaLevel = 255;
             appearance1.BackColor = Color.White;
             appearance1.BackColor2 = Color.FromArgb(210, 230, 250);
             appearance1.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
@@ -958,7 +956,7 @@ namespace CorpPanAccesoSede.Presentacion
             this.ubtAceptar.Click += new EventHandler(this.UbtAceptarClick);
 
             // ubtCancelar
-            appearance4.AlphaLevel = (short)255;
+            appearance4.AlphaLevel = 255;
             appearance4.BackColor = Color.White;
             appearance4.BackColor2 = Color.FromArgb(210, 230, 250);
             appearance4.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
@@ -1009,7 +1007,7 @@ namespace CorpPanAccesoSede.Presentacion
             appearance7.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance7.ImageVAlign = Infragistics.Win.VAlign.Middle;
             this.ubtCerrar.Appearance = appearance7;
-            this.ubtCerrar.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.ubtCerrar.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             appearance8.BackColor = Color.FromArgb(216, 231, 254);
             appearance8.BackColor2 = Color.FromArgb(130, 160, 210);
             appearance8.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
@@ -1057,7 +1055,7 @@ namespace CorpPanAccesoSede.Presentacion
 
             // lblPuertoProxy
             this.lblPuertoProxy.AutoSize = true;
-            this.lblPuertoProxy.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.lblPuertoProxy.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblPuertoProxy.Location = new Point(357, 20);
             this.lblPuertoProxy.Margin = new Padding(2, 0, 2, 0);
             this.lblPuertoProxy.Name = "lblPuertoProxy";
@@ -1067,7 +1065,7 @@ namespace CorpPanAccesoSede.Presentacion
 
             // lblDireccionProxy
             this.lblDireccionProxy.AutoSize = true;
-            this.lblDireccionProxy.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.lblDireccionProxy.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblDireccionProxy.Location = new Point(87, 20);
             this.lblDireccionProxy.Margin = new Padding(2, 0, 2, 0);
             this.lblDireccionProxy.Name = "lblDireccionProxy";
@@ -1093,7 +1091,7 @@ namespace CorpPanAccesoSede.Presentacion
             this.dgCertificadosUsuario.CellBorderStyle = DataGridViewCellBorderStyle.None;
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = Color.FromArgb(178, 205, 248);
-            dataGridViewCellStyle1.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            dataGridViewCellStyle1.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             dataGridViewCellStyle1.ForeColor = SystemColors.WindowText;
             dataGridViewCellStyle1.SelectionBackColor = SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.HighlightText;
@@ -1103,7 +1101,7 @@ namespace CorpPanAccesoSede.Presentacion
             this.dgCertificadosUsuario.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = SystemColors.Window;
-            dataGridViewCellStyle2.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            dataGridViewCellStyle2.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             dataGridViewCellStyle2.ForeColor = Color.Black;
             dataGridViewCellStyle2.SelectionBackColor = SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = SystemColors.HighlightText;
@@ -1117,7 +1115,7 @@ namespace CorpPanAccesoSede.Presentacion
             this.dgCertificadosUsuario.Name = "dgCertificadosUsuario";
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = Color.FromArgb(192, 192, 255);
-            dataGridViewCellStyle3.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            dataGridViewCellStyle3.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             dataGridViewCellStyle3.ForeColor = SystemColors.WindowText;
             dataGridViewCellStyle3.SelectionBackColor = SystemColors.Highlight;
             dataGridViewCellStyle3.SelectionForeColor = SystemColors.HighlightText;
@@ -1135,7 +1133,7 @@ namespace CorpPanAccesoSede.Presentacion
 
             // lblInformacion
             this.lblInformacion.AutoSize = true;
-            this.lblInformacion.Font = new Font("Arial", 15.75F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.lblInformacion.Font = new Font("Arial", 15.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblInformacion.Location = new Point(3, 443);
             this.lblInformacion.Name = "lblInformacion";
             this.lblInformacion.Size = new Size(119, 24);
@@ -1144,7 +1142,7 @@ namespace CorpPanAccesoSede.Presentacion
 
             // lblSeleccion
             this.lblSeleccion.AutoSize = true;
-            this.lblSeleccion.Font = new Font("Arial", 15.75F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.lblSeleccion.Font = new Font("Arial", 15.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblSeleccion.Location = new Point(10, 35);
             this.lblSeleccion.Name = "lblSeleccion";
             this.lblSeleccion.Size = new Size(246, 24);
@@ -1160,7 +1158,7 @@ namespace CorpPanAccesoSede.Presentacion
             appearance9.TextHAlignAsString = "Left";
             this.ubtMensaje.Appearance = appearance9;
             this.ubtMensaje.ButtonStyle = Infragistics.Win.UIElementButtonStyle.ButtonSoft;
-            this.ubtMensaje.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.ubtMensaje.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.ubtMensaje.Location = new Point(449, 5);
             this.ubtMensaje.Name = "ubtMensaje";
             this.ubtMensaje.RightToLeft = RightToLeft.Yes;
@@ -1178,7 +1176,7 @@ namespace CorpPanAccesoSede.Presentacion
             appearance10.TextHAlignAsString = "Left";
             this.tituloVentanaButton.Appearance = appearance10;
             this.tituloVentanaButton.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Flat;
-            this.tituloVentanaButton.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.tituloVentanaButton.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.tituloVentanaButton.Location = new Point(3, 3);
             this.tituloVentanaButton.Name = "tituloVentanaButton";
             this.tituloVentanaButton.Size = new Size(638, 28);
@@ -1207,7 +1205,7 @@ namespace CorpPanAccesoSede.Presentacion
             this.ClientSize = new Size(661, 492);
             this.ControlBox = false;
             this.Controls.Add(this.pnlPantalla);
-            this.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.ForeColor = Color.Black;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -92,8 +92,6 @@ namespace CorpPanAccesoSede.Utilidades
                 string nombreFichero = "CORPPanAccesoSedeActualizacion.exe";
                 string targetPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 string rutaCompleta = Path.Combine(targetPath, nombreFichero);
-
-                string sourcePath = rutaCompleta;
                 
                 Uri url = UtilLlamadasServicios.ObtenerUrlActualizador(pCodigoAplicacion, pRutaConfigWhapaiVersiones);
                 
@@ -108,7 +106,7 @@ namespace CorpPanAccesoSede.Utilidades
                 {
                     using (Stream streamRemoto = wc.OpenRead(url))
                     {
-                        using (Stream streamLocal = new FileStream(sourcePath, FileMode.Create, FileAccess.Write, FileShare.None))
+                        using (Stream streamLocal = new FileStream(rutaCompleta, FileMode.Create, FileAccess.Write, FileShare.None))
                         {
                             int byteRead;
                             // Sin Content-Length (respuesta por trozos) el tamaño es -1
@@ -117,10 +115,7 @@ namespace CorpPanAccesoSede.Utilidades
                             {
                                 streamLocal.Write(buffer, 0, byteRead);
                                 total += byteRead;
-                                double total2 = (double)total;
-                                double bufLenght = (double)(buffer.Length);
-                                double total2Temp = total2 / bufLenght;
-                                int progreso = (int)(total2Temp * 100);
+                                int progreso = (int)((double)total / buffer.Length * 100);
                                 bWorkerDescargando.ReportProgress(progreso);
                             }
                             streamLocal.Close();
@@ -226,9 +221,8 @@ namespace CorpPanAccesoSede.Utilidades
         /// </summary>
         internal static void InicializarIdioma()
         {
-            CultureInfo culturaInfo = null;
-            string valorIdiomaApp = Declaraciones.IdiomaApp;
-            switch (valorIdiomaApp)
+            CultureInfo culturaInfo;
+            switch (Declaraciones.IdiomaApp)
             { 
                 case Idioma.Euskera:
                     culturaInfo = new CultureInfo(Localizador.NombreCulturaEuskera, true);

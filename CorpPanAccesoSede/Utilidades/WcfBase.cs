@@ -1,7 +1,6 @@
 using System;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
-using CorpPanAccesoSede.Utilidades;
 using CORPCanalClienteGenerico.Core;
 
 namespace CorpPanAccesoSede.Utilidades
