@@ -63,8 +63,6 @@ namespace CORPCanalClienteGenerico.Core
                 return new WS2007HttpBinding();
             }
 
-            // WSFederationHttpBindingElement is checked after WSHttpBindingElement. If it derives
-            // from that type, the earlier test matches first and a WSHttpBinding is returned.
             if (configurationElement is WSHttpBindingElement)
             {
                 return new WSHttpBinding();
@@ -77,11 +75,11 @@ namespace CORPCanalClienteGenerico.Core
 
             if (configurationElement is WSFederationHttpBindingElement)
             {
-                // Binding kinds not listed here, including those from extensions, get no binding
-                // at all.
                 return new WSFederationHttpBinding();
             }
 
+            // Binding kinds not listed here, including those from extensions, get no binding
+            // at all.
             // lo más probable es que te hayas olvidado de poner el binding en la sección de enlaces
             return null;
         }
