@@ -145,7 +145,7 @@ namespace CorpPanAccesoSede.Logica
                     resultado.SetDescripcionError = Literales.errConexionInternet;
                     return resultado;
                 }
-                if (UtilFunciones.ComprobarVersionServidorMayorOIgualQueVersionActual(pVersionActualAplicacion, ultimaVersionAplicacion))
+                if (UtilFunciones.ComprobarVersionServidorMayorQueVersionActual(pVersionActualAplicacion, ultimaVersionAplicacion))
                 {
                     /// Si es diferente, comprobar si es posterior al actual -> Ofrecer descarga
                     resultado.SetResultado = Constantes.OFICINAS_INFERIOR_VERSION_NO_CONTINUAR;

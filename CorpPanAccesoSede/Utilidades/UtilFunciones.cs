@@ -147,7 +147,7 @@ namespace CorpPanAccesoSede.Utilidades
         /// </summary>
         /// <param name="versionActualAplicacion">Versión actual de la aplicación</param>
         /// <param name="versionServidor">Versión de la aplicación en el servidor</param>
-        internal static bool ComprobarVersionServidorMayorOIgualQueVersionActual(string versionActualAplicacion, string versionServidor)
+        internal static bool ComprobarVersionServidorMayorQueVersionActual(string versionActualAplicacion, string versionServidor)
         {
             bool actualizarVersion = false;
             try

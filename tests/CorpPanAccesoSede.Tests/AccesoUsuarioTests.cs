@@ -55,7 +55,7 @@ namespace CorpPanAccesoSede.Tests
         [InlineData("2.0", "1.9", false)]
         public void VersionServidorPosteriorPorMayorYMenor(string actual, string servidor, bool posterior)
         {
-            Assert.Equal(posterior, UtilFunciones.ComprobarVersionServidorMayorOIgualQueVersionActual(actual, servidor));
+            Assert.Equal(posterior, UtilFunciones.ComprobarVersionServidorMayorQueVersionActual(actual, servidor));
         }
 
         [Fact]
